@@ -259,13 +259,34 @@ namespace Lorneza
         }
          
         /// <summary>
-        /// SuspendLayout is called here with no matching ResumeLayout in this method, so each added
-        /// tab leaves the tab control's layout suspended one more level.
+        /// The matching ResumeLayout runs in tabControl1_ControlAdded, once the added tab has its
+        /// browser.
         /// </summary>
         public void DoAddPage(VisitedPage vp, string host)
         {
             this.tabControl1.SuspendLayout();
             this.tabControl1.TabPages.Add(vp);
+        }
+
+        /// <summary>
+        /// Joins a new tab to its browser: creates it, hooks its events, resumes the layout that
+        /// DoAddPage suspended and visits the page's Uri. Under Mono ActiveXInstance throws, so
+        /// NewWindow3 stays unhooked there.
+        /// </summary>
+        private void tabControl1_ControlAdded(object sender, ControlEventArgs e)
+        {
+            VisitedPage vp = (VisitedPage)e.Control;
+            WebBrowser wb = vp.createWB();
+            wb.StatusTextChanged += newlyweb_StatusTextChanged;
+            wb.CanGoBackChanged += wb_CanGoBackChanged;
+            wb.CanGoForwardChanged += wb_CanGoForwardChanged;
+            try
+            {
+                ((SHDocVw.DWebBrowserEvents2_Event)wb.ActiveXInstance).NewWindow3 += WBB_NewWindow3;
+            }
+            catch { }
+            this.tabControl1.ResumeLayout();
+            VisitByThread(vp);
         }
 
         private void newlyweb_StatusTextChanged(object sender, EventArgs e)
@@ -899,7 +920,7 @@ namespace Lorneza
         }
         /// <summary>
         /// Any click on a page counts as link navigation. When a custom font is active and an A
-        /// element was clicked, the page's class3 timer is swapped for a new one on the same
+        /// element was clicked, the page's browserTimer is swapped for a new one on the same
         /// browser, so that the timer handler runs again for the page being loaded.
         /// </summary>
         public void Document_Click(object sender, HtmlElementEventArgs e)
@@ -919,14 +940,14 @@ namespace Lorneza
                         if (one.TagName.Equals("A", StringComparison.InvariantCultureIgnoreCase))
                         {
                             VisitedPage vp = (VisitedPage)this.tabControl1.SelectedTab;
-                            if (vp.class3 != null)
+                            if (vp.browserTimer != null)
                             {
-                                vp.class3.timer.Tick -= new EventHandler(vp.timer_Tick);
-                                vp.class3.timer.Dispose();
-                                vp.class3 = null;
-                                vp.class3 = new Class3(vp.wb);
-                                vp.class3.timer.Tick += new EventHandler(vp.timer_Tick);
-                                vp.class3.timer.Enabled = true;
+                                vp.browserTimer.timer.Tick -= new EventHandler(vp.timer_Tick);
+                                vp.browserTimer.timer.Dispose();
+                                vp.browserTimer = null;
+                                vp.browserTimer = new WebBrowserTimer(vp.wb);
+                                vp.browserTimer.timer.Tick += new EventHandler(vp.timer_Tick);
+                                vp.browserTimer.timer.Enabled = true;
                             }
                         }
                     }
@@ -1054,7 +1075,7 @@ namespace Lorneza
         }
 
         /// <summary>
-        /// Applies the font selected in the fonts list to the selected tab. The page's class3 timer
+        /// Applies the font selected in the fonts list to the selected tab. The page's browserTimer
         /// is disposed first and set to null, and fontname becomes static state shared by every
         /// pane; Document_Click re-arms the timer only while that name is non-empty.
         /// </summary>
@@ -1069,10 +1090,10 @@ namespace Lorneza
                 {
                     fontname = this.mainfrm.ufonts.userFonts1.listView1.SelectedItems[0].Text;
 
-                    if (vp.class3 != null)
+                    if (vp.browserTimer != null)
                     {
-                        vp.class3.timer.Dispose();
-                        vp.class3 = null;
+                        vp.browserTimer.timer.Dispose();
+                        vp.browserTimer = null;
                     }
                     ChangeFont(vp.wb.Document, fontname);
 
@@ -1224,7 +1245,7 @@ namespace Lorneza
             History(sender, 1);
         }
         /// <summary>
-        /// A positive pos goes forward; zero or a negative value goes back. The class3 timer is
+        /// A positive pos goes forward; zero or a negative value goes back. The browserTimer is
         /// stopped and dropped first. On failure the button that was pressed is disabled and
         /// linkClicked is reset.
         /// </summary>
@@ -1236,11 +1257,11 @@ namespace Lorneza
                 {
                     BrowserPane.linkClicked = true;
                     VisitedPage vp = (VisitedPage)this.tabControl1.SelectedTab;
-                    if (vp.class3 != null)
+                    if (vp.browserTimer != null)
                     {
-                        vp.class3.timer.Stop();
-                        vp.class3.timer.Dispose();
-                        vp.class3 = null;
+                        vp.browserTimer.timer.Stop();
+                        vp.browserTimer.timer.Dispose();
+                        vp.browserTimer = null;
                     }
                     if (pos > 0)
                     {

@@ -24,6 +24,8 @@ namespace Lorneza
         public Form1()
         {
             InitializeComponent();
+            // Mono shrinks an AutoSize GrowAndShrink form to a few pixels, so its panes never paint.
+            this.AutoSize = false;
         }
 
         public static string[] hosts = { "about:blank", "javascript", ".hotmail.com", ".live.com", ".oracle.com" };
@@ -733,7 +735,7 @@ namespace Lorneza
 
         public object isEmmulated()
         {
-            object obj = Helper.getValueFromKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", "Lorneza");
+            object obj = Helper.getValueFromKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", "Lorneza.exe");
             return obj;
         }
 
