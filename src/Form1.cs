@@ -26,6 +26,9 @@ namespace Lorneza
             InitializeComponent();
             // Mono shrinks an AutoSize GrowAndShrink form to a few pixels, so its panes never paint.
             this.AutoSize = false;
+            // Mono paints a menu with a background image black unless its back colour is set.
+            foreach (ContextMenuStrip menu in new ContextMenuStrip[] { contextMenuSides, contextMenuTB, contextMenuStrip1, contextMenuOptions })
+                menu.BackColor = Color.White;
         }
 
         public static string[] hosts = { "about:blank", "javascript", ".hotmail.com", ".live.com", ".oracle.com" };
