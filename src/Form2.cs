@@ -64,6 +64,9 @@ namespace Lorneza
         public Form2()
         {
             InitializeComponent();          
+            // Under Mono, activating the form fires the list's Leave, which closes it, unless the
+            // list is already the active control.
+            this.ActiveControl = userFonts1.listView1;
         }
 
         /// <summary>
