@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -7,22 +8,35 @@ namespace Lorneza.Tests
 {
     public class StartTests
     {
+        const string main = @"Software\Microsoft\Internet Explorer\Main";
+
         /// <summary>
-        /// Creates the main window as Program.Main does and lets it load.
+        /// Stores the start page (none for null), then creates the main window as Program.Main
+        /// does and lets it load.
         /// </summary>
-        public static Form1 Start()
+        public static Form1 Start(string startPage = null)
         {
+            RegistryKey key = Registry.CurrentUser.CreateSubKey(main);
+            if (startPage == null)
+                key.DeleteValue("Start Page", false);
+            else
+                key.SetValue("Start Page", startPage);
             Form1 form = new Form1();
             form.Show();
             Application.DoEvents();
             return form;
         }
 
+        public static BrowserPane FirstPane(Form1 form)
+        {
+            return (BrowserPane)((SplitContainer)form.splitContainer1.Panel1.Controls[0]).Panel1.Controls[0];
+        }
+
         [Fact]
         public void LoadHoldsOnePaneInTheFirstSideAndStoresEmulationOnce()
         {
             const string emulation = @"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION";
-            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(emulation, false);
+            Registry.CurrentUser.DeleteSubKeyTree(emulation, false);
             using (Form1 form = Start())
             {
                 SplitContainer firstSide = (SplitContainer)form.splitContainer1.Panel1.Controls[0];
