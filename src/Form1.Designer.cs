@@ -241,6 +241,7 @@ namespace Lorneza
             this.uppersLowersToolStripMenuItem.Size = new System.Drawing.Size(219, 22);
             this.uppersLowersToolStripMenuItem.Text = "Uppers - Lowers";
             this.uppersLowersToolStripMenuItem.ToolTipText = "Switch left and right tops with left and right bottoms";
+            this.uppersLowersToolStripMenuItem.Visible = false;
             this.uppersLowersToolStripMenuItem.Click += new System.EventHandler(this.uppersLowersToolStripMenuItem_Click);
             // 
             // contextMenuStrip1
