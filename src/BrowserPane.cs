@@ -964,14 +964,13 @@ namespace Lorneza
         {
             if (this.tabControl1.TabCount > 0)
             {
-                // The button is disabled while the walk runs and re-enabled only when a document
-                // exists. With no document, it stays disabled and its tooltip is not switched.
-                this.toolStripButton3.Enabled = false;
+                // The button is disabled while the walk runs. With no document nothing changes.
                 VisitedPage vp = (VisitedPage)this.tabControl1.SelectedTab;
                 List<HtmlElement> blacklist = new List<HtmlElement>();
 
                 if (vp.wb.Document != null)
                 {
+                    this.toolStripButton3.Enabled = false;
 
                     IHTMLElement element = null;
                     IEnumerator enu = vp.wb.Document.All.GetEnumerator();
@@ -1025,11 +1024,11 @@ namespace Lorneza
         {
             if (this.tabControl1.TabCount > 0)
             {
-                this.toolStripButton3.Enabled = false;
                 VisitedPage vp = (VisitedPage)this.tabControl1.SelectedTab;
 
                 if (vp.wb.Document != null)
                 {
+                    this.toolStripButton3.Enabled = false;
 
                     IHTMLElement element = null;
                     IEnumerator enu = vp.wb.Document.All.GetEnumerator();

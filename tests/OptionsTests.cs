@@ -24,6 +24,8 @@ namespace Lorneza.Tests
             {
                 try
                 {
+                    // Away from where the popup opens: a crossing event there would close it.
+                    Cursor.Position = System.Drawing.Point.Empty;
                     form.toolStripFonts_Click(null, null);
                     form.ufonts.Activate();
                     Application.DoEvents();

@@ -16,15 +16,20 @@ namespace Lorneza.Tests
         /// </summary>
         public static Form1 Start(string startPage = null)
         {
+            SetStartPage(startPage);
+            Form1 form = new Form1();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        public static void SetStartPage(string startPage)
+        {
             RegistryKey key = Registry.CurrentUser.CreateSubKey(main);
             if (startPage == null)
                 key.DeleteValue("Start Page", false);
             else
                 key.SetValue("Start Page", startPage);
-            Form1 form = new Form1();
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         public static BrowserPane FirstPane(Form1 form)
