@@ -81,12 +81,10 @@ namespace Lorneza.Tests
                     Assert.NotNull(pane.GetTabByName("link.test"));
                 Assert.Null(a.GetTabByName("link.test"));
             }
-            using (Form1 form = StartTests.Start())
+            using (Form1 form = LayoutTests.OnePane())
             {
-                BrowserPane a = StartTests.FirstPane(form);
-                a.toolStripAddressCombox.Text = "a";
-                a.toolStripMakeView.PerformClick();
-                BrowserPane b = LayoutTests.Pane(form, "");
+                LayoutTests.Split(form, "a", true, "b");
+                BrowserPane a = LayoutTests.Pane(form, "a"), b = LayoutTests.Pane(form, "b");
                 form.contextMenuStrip1.Tag = new object[] { "http://link.test/", a };
                 a.ShowSuitableMenu();
                 Assert.False(form.toolStripOtherTop.Available);

@@ -10,7 +10,7 @@ namespace Lorneza.Tests
         /// Describes where each pane sits, side by side ("top/bottom|top/bottom"), with its button
         /// texts (R: Remove, V: Views), and checks that each pane's container and Tag fit its place.
         /// </summary>
-        public static string Layout(Form1 form)
+        internal static string Layout(Form1 form)
         {
             string s = form.splitContainer1.Orientation == Orientation.Vertical ? "" : "H ";
             foreach (SplitterPanel side in new SplitterPanel[] { form.splitContainer1.Panel1, form.splitContainer1.Panel2 })
@@ -33,7 +33,7 @@ namespace Lorneza.Tests
             return bp.toolStripAddressCombox.Text + bp.toolStripMakeView.Text[0] + bp.toolStripHorizontalView.Text[0];
         }
 
-        public static BrowserPane Pane(Form1 form, string name)
+        internal static BrowserPane Pane(Form1 form, string name)
         {
             foreach (SplitterPanel side in new SplitterPanel[] { form.splitContainer1.Panel1, form.splitContainer1.Panel2 })
                 if (side.HasChildren)
@@ -43,46 +43,50 @@ namespace Lorneza.Tests
             return null;
         }
 
+        internal static Form1 OnePane()
+        {
+            Form1 form = StartTests.Start();
+            StartTests.FirstPane(form).toolStripAddressCombox.Text = "a";
+            return form;
+        }
+
+        /// <summary>
+        /// Presses the named pane's left (sides) or right "Views" button and names the pane it adds.
+        /// </summary>
+        internal static void Split(Form1 form, string pane, bool sides, string added)
+        {
+            BrowserPane bp = Pane(form, pane);
+            (sides ? bp.toolStripMakeView : bp.toolStripHorizontalView).PerformClick();
+            Pane(form, "").toolStripAddressCombox.Text = added;
+        }
+
         /// <summary>
         /// Splits one pane "a" into four: a (left top), b (right top), c (right bottom), d (left bottom).
         /// </summary>
-        public static Form1 FourPanes()
+        internal static Form1 FourPanes()
         {
-            Form1 form = StartTests.Start();
-            BrowserPane a = StartTests.FirstPane(form);
-            a.toolStripAddressCombox.Text = "a";
-            a.toolStripMakeView.PerformClick();
-            Pane(form, "").toolStripAddressCombox.Text = "b";
-            Pane(form, "b").toolStripHorizontalView.PerformClick();
-            Pane(form, "").toolStripAddressCombox.Text = "c";
-            a.toolStripHorizontalView.PerformClick();
-            Pane(form, "").toolStripAddressCombox.Text = "d";
+            Form1 form = OnePane();
+            Split(form, "a", true, "b");
+            Split(form, "b", false, "c");
+            Split(form, "a", false, "d");
             return form;
         }
 
         [Fact]
         public void ViewsSplitsSidesPanesBelowAndTopBottom()
         {
-            using (Form1 form = StartTests.Start())
+            using (Form1 form = OnePane())
             {
-                BrowserPane a = StartTests.FirstPane(form);
-                a.toolStripAddressCombox.Text = "a";
-                a.toolStripMakeView.PerformClick();
-                Pane(form, "").toolStripAddressCombox.Text = "b";
+                Split(form, "a", true, "b");
                 Assert.Equal("aRV/-|bRV/-", Layout(form));
-                Pane(form, "b").toolStripHorizontalView.PerformClick();
-                Pane(form, "").toolStripAddressCombox.Text = "c";
+                Split(form, "b", false, "c");
                 Assert.Equal("aRV/-|bRR/cRR", Layout(form));
-                a.toolStripHorizontalView.PerformClick();
-                Pane(form, "").toolStripAddressCombox.Text = "d";
+                Split(form, "a", false, "d");
                 Assert.Equal("aRR/dRR|bRR/cRR", Layout(form));
             }
-            using (Form1 form = StartTests.Start())
+            using (Form1 form = OnePane())
             {
-                BrowserPane a = StartTests.FirstPane(form);
-                a.toolStripAddressCombox.Text = "a";
-                a.toolStripHorizontalView.PerformClick();
-                Pane(form, "").toolStripAddressCombox.Text = "b";
+                Split(form, "a", false, "b");
                 Assert.Equal("H aVR/-|bVR/-", Layout(form));
             }
         }
@@ -154,12 +158,9 @@ namespace Lorneza.Tests
                 Click(form, "top_side");
                 Assert.Equal("dRV/-|cRR/bRR", Layout(form));
             }
-            using (Form1 form = StartTests.Start())
+            using (Form1 form = OnePane())
             {
-                BrowserPane a = StartTests.FirstPane(form);
-                a.toolStripAddressCombox.Text = "a";
-                a.toolStripHorizontalView.PerformClick();
-                Pane(form, "").toolStripAddressCombox.Text = "b";
+                Split(form, "a", false, "b");
                 Assert.Equal("Remove This;Top - Bottom;", Hover(form, "a"));
                 Click(form, "top_bottom");
                 Assert.Equal("H bVR/-|aVR/-", Layout(form));

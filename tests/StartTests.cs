@@ -14,7 +14,7 @@ namespace Lorneza.Tests
         /// Stores the start page (none for null), then creates the main window as Program.Main
         /// does and lets it load.
         /// </summary>
-        public static Form1 Start(string startPage = null)
+        internal static Form1 Start(string startPage = null)
         {
             SetStartPage(startPage);
             Form1 form = new Form1();
@@ -23,7 +23,7 @@ namespace Lorneza.Tests
             return form;
         }
 
-        public static void SetStartPage(string startPage)
+        internal static void SetStartPage(string startPage)
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey(main);
             if (startPage == null)
@@ -32,7 +32,7 @@ namespace Lorneza.Tests
                 key.SetValue("Start Page", startPage);
         }
 
-        public static BrowserPane FirstPane(Form1 form)
+        internal static BrowserPane FirstPane(Form1 form)
         {
             return (BrowserPane)((SplitContainer)form.splitContainer1.Panel1.Controls[0]).Panel1.Controls[0];
         }

@@ -6,7 +6,7 @@ namespace Lorneza.Tests
 {
     public class VisitTests
     {
-        public static void Visit(BrowserPane pane, string address)
+        internal static void Visit(BrowserPane pane, string address)
         {
             pane.toolStripAddressCombox.Text = address;
             pane.toolStripButton4_Click(null, null);
