@@ -7,11 +7,6 @@ namespace Lorneza.Tests
 {
     public class BrowsingTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// Raises the browser's Navigating event, as the engine would, and tells whether it was cancelled.
         /// </summary>
@@ -53,11 +48,10 @@ namespace Lorneza.Tests
         {
             using (Form1 form = StartTests.Start("http://home.test/"))
             {
-                Application.DoEvents();
                 BrowserPane pane = StartTests.FirstPane(form);
                 Assert.Equal(10, pane.GetTabByName("home.test").ImageIndex);
                 StartTests.SetStartPage("http://new-home.test/");
-                Field<ToolStripButton>(pane, "toolStripButton2").PerformClick();
+                StartTests.Field<ToolStripButton>(pane, "toolStripButton2").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(10, pane.GetTabByName("new-home.test").ImageIndex);
             }
@@ -99,8 +93,7 @@ namespace Lorneza.Tests
         {
             using (Form1 form = StartTests.Start("http://home.test/"))
             {
-                Application.DoEvents();
-                ToolStripButton video = Field<ToolStripButton>(StartTests.FirstPane(form), "toolStripButton3");
+                ToolStripButton video = StartTests.Field<ToolStripButton>(StartTests.FirstPane(form), "toolStripButton3");
                 video.PerformClick();
                 Application.DoEvents();
                 Assert.True(video.Enabled);

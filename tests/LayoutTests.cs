@@ -1,4 +1,3 @@
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -29,7 +28,6 @@ namespace Lorneza.Tests
             BrowserPane bp = (BrowserPane)panel.Controls[0];
             Assert.Same(sc, bp.childSplitContainer);
             Assert.Same(sibling, bp.Tag);
-            if (bp.toolStripAddressCombox.Text.Length == 0) bp.toolStripAddressCombox.Text = "n" + panel.GetHashCode();
             return bp.toolStripAddressCombox.Text + bp.toolStripMakeView.Text[0] + bp.toolStripHorizontalView.Text[0];
         }
 
@@ -93,7 +91,7 @@ namespace Lorneza.Tests
 
         static void Click(Form1 form, string item)
         {
-            ((ToolStripMenuItem)typeof(Form1).GetField(item, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form)).PerformClick();
+            StartTests.Field<ToolStripMenuItem>(form, item).PerformClick();
             Application.DoEvents();
         }
 

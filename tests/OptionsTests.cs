@@ -10,7 +10,6 @@ namespace Lorneza.Tests
         static Form1 StartWithTab(out BrowserPane pane)
         {
             Form1 form = StartTests.Start("http://home.test/");
-            Application.DoEvents();
             pane = StartTests.FirstPane(form);
             form.contextMenuOptions.Tag = pane;
             return form;

@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -30,6 +31,14 @@ namespace Lorneza.Tests
                 key.DeleteValue("Start Page", false);
             else
                 key.SetValue("Start Page", startPage);
+        }
+
+        /// <summary>
+        /// Reads a control field of the program's, public or not, to press it as a user would.
+        /// </summary>
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         internal static BrowserPane FirstPane(Form1 form)
