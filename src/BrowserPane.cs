@@ -359,17 +359,15 @@ namespace Lorneza
                         mainSplitContainer.SplitterDistance = this.mainfrm.Width/2;
                         this.toolStripHorizontalView.Text = "Views";
                         this.toolStripMakeView.Text = "Remove";
-                        // getOtherChildSpliter returns null when the other half is empty, and the
-                        // Orientation assignment just below runs before the null check that
-                        // follows it.
+                        // getOtherChildSpliter returns null when the other half is empty.
                         SplitContainer other = getOtherChildSpliter((SplitterPanel)this.childSplitContainer.Parent, mainfrm.splitContainer1);
-                        other.Orientation = Orientation.Horizontal;
 
 
 
                         BrowserPane o = null;
                         if (other != null)
                         {
+                            other.Orientation = Orientation.Horizontal;
                             if (other.Panel1.HasChildren)
                             {
                                 o = (BrowserPane)other.Panel1.Controls[0];

@@ -134,18 +134,18 @@ namespace Lorneza
                         if (control1 != null) scright.Panel2.Controls.Add(control1);
                         if (control2 != null) scleft.Panel1.Controls.Add(control2);
 
-                        // The cast and SwitchTag run even when a panel was empty, so a missing
-                        // control here leads to a null dereference.
-                        SwitchSplitContainer((BrowserPane)control1, (BrowserPane)control2);
-                        SwitchTag(control1, control2);
+                        // Each moved pane takes the container and partner panel of its new place,
+                        // which also holds when the other quadrant was empty.
+                        if (control1 != null) { ((BrowserPane)control1).childSplitContainer = scright; control1.Tag = scright.Panel1; }
+                        if (control2 != null) { ((BrowserPane)control2).childSplitContainer = scleft; control2.Tag = scleft.Panel2; }
                         break;
                     case SwitchMenuType.LeftBottom_RightTop:
                         Control control3 = GetControlToSwitch(scleft.Panel2);
                         Control control4 = GetControlToSwitch(scright.Panel1);
                         if (control3 != null) scright.Panel1.Controls.Add(control3);
                         if (control4 != null) scleft.Panel2.Controls.Add(control4);
-                        SwitchSplitContainer((BrowserPane)control3, (BrowserPane)control4);
-                        SwitchTag(control3, control4);
+                        if (control3 != null) { ((BrowserPane)control3).childSplitContainer = scright; control3.Tag = scright.Panel2; }
+                        if (control4 != null) { ((BrowserPane)control4).childSplitContainer = scleft; control4.Tag = scleft.Panel1; }
                         break;
                     case SwitchMenuType.TopOtherSide:
                         {
@@ -191,6 +191,8 @@ namespace Lorneza
                         ThisOtherTopBottom(bp, SwitchMenuType.ThisOtherBottom);
                         break;
                 }
+                Helper.ExpandPanels(scleft);
+                Helper.ExpandPanels(scright);
                 scleft.Panel1.ResumeLayout();
                 scleft.Panel2.ResumeLayout();
                 scright.Panel2.ResumeLayout();
@@ -313,7 +315,7 @@ namespace Lorneza
         }
         /// <summary>
         /// Swaps the first control of Panel1 and Panel2 of sc, and works even when one panel is
-        /// empty. Tags are swapped only for TopBottom: a Side swap moves whole SplitContainers,
+        /// empty. Pane Tags are set only for TopBottom: a Side swap moves whole SplitContainers,
         /// which carry no pane Tag.
         /// </summary>
         public void SwitchMembers(SplitContainer sc, SwitchMenuType smt)
@@ -337,8 +339,13 @@ namespace Lorneza
             if (cp2 != null) sc.Panel1.Controls.Add(cp2);
             sc.Panel1.ResumeLayout();
             sc.Panel2.ResumeLayout();
+            // Each moved pane's Tag becomes the panel it left, also when it moved alone.
             if (smt == SwitchMenuType.TopBottom)
-                SwitchTag(cp1, cp2);
+            {
+                if (cp1 != null) cp1.Tag = sc.Panel1;
+                if (cp2 != null) cp2.Tag = sc.Panel2;
+            }
+            Helper.ExpandPanels(sc);
 
             // Puts the main splitter back in the middle along its current orientation, for example
             // 419 for a form height of 838.
@@ -625,7 +632,7 @@ namespace Lorneza
         }
         /// <summary>
         /// Removes the other side by passing one of its panes to RemoveSide. If that side has no
-        /// pane, null is passed in.
+        /// pane, nothing happens.
         /// </summary>
         private void toolStripMenuItem2_Click(object sender, EventArgs e)
         {
@@ -645,7 +652,8 @@ namespace Lorneza
                         todoside = (BrowserPane)othersp.Panel2.Controls[0];
                     }
                 BrowserPaneDel doit = new BrowserPaneDel(RemoveSide);
-                this.BeginInvoke(doit, new object[] { todoside });
+                if (todoside != null)
+                    this.BeginInvoke(doit, new object[] { todoside });
             }
         }
 

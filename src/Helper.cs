@@ -25,7 +25,8 @@ namespace Lorneza
             try
             {
                 RegistryKey reg = Registry.CurrentUser;
-                value = reg.OpenSubKey(regkey).GetValue(key);
+                using (RegistryKey sub = reg.OpenSubKey(regkey))
+                    value = sub.GetValue(key);
             }
             catch { }
 
@@ -42,7 +43,9 @@ namespace Lorneza
             try
             {
                 RegistryKey reg = Registry.CurrentUser;
-                reg.CreateSubKey(regkey).SetValue("Lorneza.exe", value);                
+                using (RegistryKey sub = reg.CreateSubKey(regkey))
+                    sub.SetValue("Lorneza.exe", value);
+                a = true;
             }
             catch { }
 

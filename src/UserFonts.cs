@@ -88,8 +88,8 @@ namespace Lorneza
         public UserFonts()
         {            
             InitializeComponent();
-            System.Drawing.Text.InstalledFontCollection fss = new System.Drawing.Text.InstalledFontCollection();
-             fonts = fss.Families;
+            using (System.Drawing.Text.InstalledFontCollection fss = new System.Drawing.Text.InstalledFontCollection())
+                fonts = fss.Families;
              ListViewItem[] list = new ListViewItem[fonts.Length];
              for (int i = 0; i < fonts.Length; i++)
                  list[i] = new ListViewItem(fonts[i].Name, 0);

@@ -114,6 +114,22 @@ namespace Lorneza.Tests
             }
         }
 
+        [Fact]
+        public void SwitchesMoveALonePaneIntoAnEmptyPanel()
+        {
+            using (Form1 form = OnePane())
+            {
+                Split(form, "a", true, "b");
+                Split(form, "b", false, "c");
+                form.SwitchDiagonally(Pane(form, "a"), SwitchMenuType.LeftBottom_RightTop);
+                Assert.Equal("aRV/bRR|-/cRR", Layout(form));
+                Assert.True(Pane(form, "b").Visible);
+                form.SwitchMembers(Pane(form, "c").childSplitContainer, SwitchMenuType.TopBottom);
+                Assert.Equal("aRV/bRR|cRR/-", Layout(form));
+                Assert.True(Pane(form, "c").Visible);
+            }
+        }
+
         static string Hover(Form1 form, string pane)
         {
             Pane(form, pane).HorizontalViewOnMouseHover();
