@@ -5,18 +5,18 @@ namespace Lorneza
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStrip toolStripNavigate;
         private System.Windows.Forms.ToolStripButton toolStripFirst;
-        private System.Windows.Forms.ToolStrip toolStrip2;
+        private System.Windows.Forms.ToolStrip toolStripAddressBar;
         private System.Windows.Forms.ToolStripButton toolStripLast;
         public System.Windows.Forms.ToolStripButton toolStripMakeView;
         public System.Windows.Forms.ToolStripButton toolStripHorizontalView;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
+        private System.Windows.Forms.ToolStripButton toolStripClosePage;
+        private System.Windows.Forms.ToolStripButton toolStripHome;
         public System.Windows.Forms.ToolStripButton toolStripBefore;
         public System.Windows.Forms.ToolStripButton toolStripAfter;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
+        private System.Windows.Forms.ToolStripButton toolStripGo;
         public System.Windows.Forms.ToolStripComboBox toolStripAddressCombox;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
-        public System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripButton toolStripVideoOnly;
+        public System.Windows.Forms.ToolStripLabel toolStripStatus;
         public System.Windows.Forms.TabControl tabControl1;
         public System.Windows.Forms.ToolStripButton toolStripOptions;
         private System.Windows.Forms.ToolStripButton toolStripAbout;
@@ -24,11 +24,11 @@ namespace Lorneza
         private void InitializeComponent()
         {
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.toolStrip2 = new System.Windows.Forms.ToolStrip();
+            this.toolStripAddressBar = new System.Windows.Forms.ToolStrip();
             this.toolStripAddressCombox = new System.Windows.Forms.ToolStripComboBox();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton3 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripGo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripClosePage = new System.Windows.Forms.ToolStripButton();
+            this.toolStripVideoOnly = new System.Windows.Forms.ToolStripButton();
             this.toolStripAbout = new System.Windows.Forms.ToolStripButton();
             this.toolStripOptions = new System.Windows.Forms.ToolStripButton();
             this.toolStripNavigate = new System.Windows.Forms.ToolStrip();
@@ -36,11 +36,11 @@ namespace Lorneza
             this.toolStripBefore = new System.Windows.Forms.ToolStripButton();
             this.toolStripAfter = new System.Windows.Forms.ToolStripButton();
             this.toolStripLast = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton2 = new System.Windows.Forms.ToolStripButton();
+            this.toolStripHome = new System.Windows.Forms.ToolStripButton();
             this.toolStripMakeView = new System.Windows.Forms.ToolStripButton();
             this.toolStripHorizontalView = new System.Windows.Forms.ToolStripButton();
-            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
-            this.toolStrip2.SuspendLayout();
+            this.toolStripStatus = new System.Windows.Forms.ToolStripLabel();
+            this.toolStripAddressBar.SuspendLayout();
             this.toolStripNavigate.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -57,21 +57,21 @@ namespace Lorneza
             this.tabControl1.ControlAdded += new System.Windows.Forms.ControlEventHandler(this.tabControl1_ControlAdded);
             this.tabControl1.MouseClick += new System.Windows.Forms.MouseEventHandler(this.tabControl1_MouseClick);
             // 
-            // toolStrip2
+            // toolStripAddressBar
             // 
-            this.toolStrip2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.toolStrip2.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripAddressBar.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.toolStripAddressBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripAddressCombox,
-            this.toolStripButton4,
-            this.toolStripButton1,
-            this.toolStripButton3,
+            this.toolStripGo,
+            this.toolStripClosePage,
+            this.toolStripVideoOnly,
             this.toolStripAbout,
             this.toolStripOptions});
-            this.toolStrip2.Location = new System.Drawing.Point(0, 25);
-            this.toolStrip2.Name = "toolStrip2";
-            this.toolStrip2.Size = new System.Drawing.Size(771, 39);
-            this.toolStrip2.TabIndex = 1;
-            this.toolStrip2.Text = "toolStrip2";
+            this.toolStripAddressBar.Location = new System.Drawing.Point(0, 25);
+            this.toolStripAddressBar.Name = "toolStripAddressBar";
+            this.toolStripAddressBar.Size = new System.Drawing.Size(771, 39);
+            this.toolStripAddressBar.TabIndex = 1;
+            this.toolStripAddressBar.Text = "toolStrip2";
             // 
             // toolStripAddressCombox
             // 
@@ -81,43 +81,43 @@ namespace Lorneza
             this.toolStripAddressCombox.Name = "toolStripAddressCombox";
             this.toolStripAddressCombox.Size = new System.Drawing.Size(300, 23);
             this.toolStripAddressCombox.Sorted = true;
-            this.toolStripAddressCombox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripComboBox1_KeyUp);
+            this.toolStripAddressCombox.KeyUp += new System.Windows.Forms.KeyEventHandler(this.toolStripAddressCombox_KeyUp);
             this.toolStripAddressCombox.DropDownClosed += new System.EventHandler(this.toolStripAddressCombox_DropDownClosed);
             // 
-            // toolStripButton4
+            // toolStripGo
             // 
-            this.toolStripButton4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton4.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Size = new System.Drawing.Size(23, 36);
-            this.toolStripButton4.ToolTipText = "View";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.toolStripGo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.toolStripGo.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripGo.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripGo.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripGo.Name = "toolStripGo";
+            this.toolStripGo.Size = new System.Drawing.Size(23, 36);
+            this.toolStripGo.ToolTipText = "View";
+            this.toolStripGo.Click += new System.EventHandler(this.toolStripGo_Click);
             // 
-            // toolStripButton1
+            // toolStripClosePage
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton1.Image = global::Lorneza.Properties.Resources.editcut;
-            this.toolStripButton1.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Size = new System.Drawing.Size(36, 36);
-            this.toolStripButton1.Text = "Close Page";
-            this.toolStripButton1.ToolTipText = "Close Selected Page";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.toolStripClosePage.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripClosePage.Image = global::Lorneza.Properties.Resources.editcut;
+            this.toolStripClosePage.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripClosePage.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripClosePage.Name = "toolStripClosePage";
+            this.toolStripClosePage.Size = new System.Drawing.Size(36, 36);
+            this.toolStripClosePage.Text = "Close Page";
+            this.toolStripClosePage.ToolTipText = "Close Selected Page";
+            this.toolStripClosePage.Click += new System.EventHandler(this.toolStripClosePage_Click);
             // 
-            // toolStripButton3
+            // toolStripVideoOnly
             // 
-            this.toolStripButton3.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton3.Image = global::Lorneza.Properties.Resources.ksmiletris;
-            this.toolStripButton3.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton3.Name = "toolStripButton3";
-            this.toolStripButton3.Size = new System.Drawing.Size(36, 36);
-            this.toolStripButton3.Text = "toolStripButton3";
-            this.toolStripButton3.ToolTipText = "Video Only";
-            this.toolStripButton3.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.toolStripVideoOnly.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripVideoOnly.Image = global::Lorneza.Properties.Resources.ksmiletris;
+            this.toolStripVideoOnly.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripVideoOnly.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripVideoOnly.Name = "toolStripVideoOnly";
+            this.toolStripVideoOnly.Size = new System.Drawing.Size(36, 36);
+            this.toolStripVideoOnly.Text = "toolStripButton3";
+            this.toolStripVideoOnly.ToolTipText = "Video Only";
+            this.toolStripVideoOnly.Click += new System.EventHandler(this.toolStripVideoOnly_Click);
             // 
             // toolStripAbout
             // 
@@ -149,10 +149,10 @@ namespace Lorneza
             this.toolStripBefore,
             this.toolStripAfter,
             this.toolStripLast,
-            this.toolStripButton2,
+            this.toolStripHome,
             this.toolStripMakeView,
             this.toolStripHorizontalView,
-            this.toolStripLabel1});
+            this.toolStripStatus});
             this.toolStripNavigate.Location = new System.Drawing.Point(0, 0);
             this.toolStripNavigate.Name = "toolStripNavigate";
             this.toolStripNavigate.Size = new System.Drawing.Size(771, 25);
@@ -202,15 +202,15 @@ namespace Lorneza
             this.toolStripLast.Text = "Last";
             this.toolStripLast.Visible = false;
             // 
-            // toolStripButton2
+            // toolStripHome
             // 
-            this.toolStripButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
-            this.toolStripButton2.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton2.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton2.Name = "toolStripButton2";
-            this.toolStripButton2.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton2.Text = "Home Page";
-            this.toolStripButton2.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.toolStripHome.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripHome.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.toolStripHome.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripHome.Name = "toolStripHome";
+            this.toolStripHome.Size = new System.Drawing.Size(23, 22);
+            this.toolStripHome.Text = "Home Page";
+            this.toolStripHome.Click += new System.EventHandler(this.toolStripHome_Click);
             // 
             // toolStripMakeView
             // 
@@ -234,12 +234,12 @@ namespace Lorneza
             this.toolStripHorizontalView.MouseHover += new System.EventHandler(this.toolStripHorizontalView_MouseHover);
             this.toolStripHorizontalView.Click += new System.EventHandler(this.toolStripHorizontalView_Click);
             // 
-            // toolStripLabel1
+            // toolStripStatus
             // 
-            this.toolStripLabel1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripLabel1.Name = "toolStripLabel1";
-            this.toolStripLabel1.Size = new System.Drawing.Size(0, 22);
-            this.toolStripLabel1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.toolStripStatus.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripStatus.Name = "toolStripStatus";
+            this.toolStripStatus.Size = new System.Drawing.Size(0, 22);
+            this.toolStripStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // BrowserPane
             // 
@@ -248,13 +248,13 @@ namespace Lorneza
             this.BackColor = System.Drawing.Color.Transparent;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.Controls.Add(this.tabControl1);
-            this.Controls.Add(this.toolStrip2);
+            this.Controls.Add(this.toolStripAddressBar);
             this.Controls.Add(this.toolStripNavigate);
             this.Name = "BrowserPane";
             this.Size = new System.Drawing.Size(771, 270);
             this.Load += new System.EventHandler(this.BrowserPane_Load);
-            this.toolStrip2.ResumeLayout(false);
-            this.toolStrip2.PerformLayout();
+            this.toolStripAddressBar.ResumeLayout(false);
+            this.toolStripAddressBar.PerformLayout();
             this.toolStripNavigate.ResumeLayout(false);
             this.toolStripNavigate.PerformLayout();
             this.ResumeLayout(false);

@@ -54,7 +54,7 @@ namespace Lorneza
         }
         #endregion
 
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void toolStripClosePage_Click(object sender, EventArgs e)
         {
             this.BeginInvoke(new ClosePage(this.DoClosePage));
         }
@@ -115,10 +115,10 @@ namespace Lorneza
             
             this.toolStripLast.ImageIndex = 4;
             this.toolStripMakeView.ImageIndex = 7;
-            this.toolStripButton2.ImageIndex = 10;
+            this.toolStripHome.ImageIndex = 10;
             this.toolStripHorizontalView.ImageIndex = 9;
-            this.toolStrip2.ImageList = this.mainfrm.imageList1;
-            this.toolStripButton4.ImageIndex = 0;
+            this.toolStripAddressBar.ImageList = this.mainfrm.imageList1;
+            this.toolStripGo.ImageIndex = 0;
             this.childSplitContainer = childSplitContainer;
             this.tabControl1.ImageList = this.mainfrm.imageList1;
             // A start time of zero ticks marks that no debounced navigation has happened yet; Go
@@ -135,11 +135,11 @@ namespace Lorneza
         /// </summary>
         public void CustomDispose(bool flag)
         {
-            this.toolStrip2.Items.Clear();
+            this.toolStripAddressBar.Items.Clear();
             this.toolStripNavigate.Items.Clear();
             try
             {
-                IntPtr tabctlhwnd = this.toolStrip2.Handle;
+                IntPtr tabctlhwnd = this.toolStripAddressBar.Handle;
                 IntPtr h = this.toolStripNavigate.Handle;
              
                 Helper.CloseWindow(tabctlhwnd);
@@ -147,19 +147,19 @@ namespace Lorneza
             }
             catch { }
             this.toolStripAddressCombox.Dispose(); this.toolStripAddressCombox = null;
-            this.toolStripButton1.Dispose(); this.toolStripButton1 = null;
+            this.toolStripClosePage.Dispose(); this.toolStripClosePage = null;
             this.toolStripFirst.Dispose();
             this.toolStripBefore.Dispose();
             this.toolStripAfter.Dispose();
             this.toolStripLast.Dispose();
-            this.toolStripButton2.Dispose();
+            this.toolStripHome.Dispose();
             this.toolStripMakeView.Dispose();
             this.toolStripHorizontalView.Dispose();
-            this.toolStripButton3.Dispose();
-            this.toolStripLabel1.Dispose();
+            this.toolStripVideoOnly.Dispose();
+            this.toolStripStatus.Dispose();
             this.toolStripAbout.Dispose();
             this.toolStripOptions.Dispose();
-            this.toolStrip2.Dispose(); this.toolStrip2 = null;
+            this.toolStripAddressBar.Dispose(); this.toolStripAddressBar = null;
             this.toolStripNavigate.Dispose(); this.toolStripNavigate = null;
             DisposeBrowserPaneTab();
             this.Dispose(flag);
@@ -188,7 +188,7 @@ namespace Lorneza
         
 
 
-        private void toolStripComboBox1_KeyUp(object sender, KeyEventArgs e)
+        private void toolStripAddressCombox_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
@@ -292,7 +292,7 @@ namespace Lorneza
         private void newlyweb_StatusTextChanged(object sender, EventArgs e)
         {
             WebBrowser wb = (WebBrowser)sender;
-            this.toolStripLabel1.Text = wb.StatusText;
+            this.toolStripStatus.Text = wb.StatusText;
         }
 
         /// <summary>
@@ -968,7 +968,7 @@ namespace Lorneza
 
                 if (vp.wb.Document != null)
                 {
-                    this.toolStripButton3.Enabled = false;
+                    this.toolStripVideoOnly.Enabled = false;
 
                     IHTMLElement element = null;
                     IEnumerator enu = vp.wb.Document.All.GetEnumerator();
@@ -1004,10 +1004,10 @@ namespace Lorneza
                         blacklist.Clear();
                     }
 
-                    this.toolStripButton3.Enabled = true;
-                    // The tooltip text also acts as the mode flag: toolStripButton3_Click compares
+                    this.toolStripVideoOnly.Enabled = true;
+                    // The tooltip text also acts as the mode flag: toolStripVideoOnly_Click compares
                     // it with "Video Only" to choose between hiding and restoring.
-                    this.toolStripButton3.ToolTipText = "Restore All";
+                    this.toolStripVideoOnly.ToolTipText = "Restore All";
                 }
 
             }
@@ -1026,7 +1026,7 @@ namespace Lorneza
 
                 if (vp.wb.Document != null)
                 {
-                    this.toolStripButton3.Enabled = false;
+                    this.toolStripVideoOnly.Enabled = false;
 
                     IHTMLElement element = null;
                     IEnumerator enu = vp.wb.Document.All.GetEnumerator();
@@ -1038,18 +1038,18 @@ namespace Lorneza
                         element.style.visibility = "visible";
                     }
 
-                    this.toolStripButton3.Enabled = true;
-                    this.toolStripButton3.ToolTipText = "Video Only";
+                    this.toolStripVideoOnly.Enabled = true;
+                    this.toolStripVideoOnly.ToolTipText = "Video Only";
                 }
 
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void toolStripVideoOnly_Click(object sender, EventArgs e)
         {
             try
             {
-                string tooltip = this.toolStripButton3.ToolTipText;
+                string tooltip = this.toolStripVideoOnly.ToolTipText;
 
 
                 // The toggle state lives only in the tooltip text, so that text must stay exactly
@@ -1281,7 +1281,7 @@ namespace Lorneza
         /// Reads the start page from the registry value of the system browser. The value is stored
         /// in mainfrm.homepage before Go runs, so that GoPage marks the tab with the home icon.
         /// </summary>
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void toolStripHome_Click(object sender, EventArgs e)
         {
             BrowserPane.linkClicked = true;
             object value = Helper.getValueFromKey(@"Software\Microsoft\Internet Explorer\Main", "Start Page");
@@ -1304,7 +1304,7 @@ namespace Lorneza
             this.vp.Visit(this.vp.uri);
         }
 
-        public void toolStripButton4_Click(object sender, EventArgs e)
+        public void toolStripGo_Click(object sender, EventArgs e)
         {
             this.Go(false);
         }

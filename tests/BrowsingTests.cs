@@ -51,7 +51,7 @@ namespace Lorneza.Tests
                 BrowserPane pane = StartTests.FirstPane(form);
                 Assert.Equal(10, pane.GetTabByName("home.test").ImageIndex);
                 StartTests.SetStartPage("http://new-home.test/");
-                StartTests.Field<ToolStripButton>(pane, "toolStripButton2").PerformClick();
+                StartTests.Field<ToolStripButton>(pane, "toolStripHome").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(10, pane.GetTabByName("new-home.test").ImageIndex);
             }
@@ -93,7 +93,7 @@ namespace Lorneza.Tests
         {
             using (Form1 form = StartTests.Start("http://home.test/"))
             {
-                ToolStripButton video = StartTests.Field<ToolStripButton>(StartTests.FirstPane(form), "toolStripButton3");
+                ToolStripButton video = StartTests.Field<ToolStripButton>(StartTests.FirstPane(form), "toolStripVideoOnly");
                 video.PerformClick();
                 Application.DoEvents();
                 Assert.True(video.Enabled);

@@ -9,7 +9,7 @@ namespace Lorneza.Tests
         internal static void Visit(BrowserPane pane, string address)
         {
             pane.toolStripAddressCombox.Text = address;
-            pane.toolStripButton4_Click(null, null);
+            pane.toolStripGo_Click(null, null);
             Application.DoEvents();
         }
 
