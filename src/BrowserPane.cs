@@ -504,11 +504,11 @@ namespace Lorneza
         {
             if (this.toolStripMakeView.Text == "Remove")
             {
-                ContextMenuStrip contextMenuStrip1 = this.mainfrm.GetSideContextMenuStrip(SwitchMenuType.Side);
-                contextMenuStrip1.Tag = this;
+                ContextMenuStrip contextMenuLink = this.mainfrm.GetSideContextMenuStrip(SwitchMenuType.Side);
+                contextMenuLink.Tag = this;
                 Point ps;
                 ps = new Point(toolStripMakeView.Bounds.Left, this.toolStripMakeView.Bounds.Bottom);
-                contextMenuStrip1.Show(this.PointToScreen(ps));
+                contextMenuLink.Show(this.PointToScreen(ps));
             }
         }
 
@@ -530,7 +530,7 @@ namespace Lorneza
 
             if (makeViewText.Equals("Remove"))
             {
-                mainfrm.toolStripMenuItem4.Visible = true;
+                mainfrm.toolStripRemoveThis.Visible = true;
                 if (other != null)
                 {
                     if (isScreenSplit(other, Orientation.Horizontal))
@@ -539,7 +539,7 @@ namespace Lorneza
                         mainfrm.bottomLeft_topRight.Visible = true;
                         mainfrm.switchLeftTopRightTopToolStripMenuItem.Visible = true;
                         mainfrm.switchLeftBottomRightBottomToolStripMenuItem.Visible = true;
-                        mainfrm.toolStripMenuItem4.Visible = true;
+                        mainfrm.toolStripRemoveThis.Visible = true;
                         mainfrm.top_side.Visible = false;
                         mainfrm.toolStripThis_OtherTop.Visible = false;
                         mainfrm.toolStripThisOtherBottom.Visible = false;
@@ -562,11 +562,11 @@ namespace Lorneza
                 mainfrm.top_bottom.Visible = true;
                 Point ps = new Point(toolStripHorizontalView.Bounds.Left, this.toolStripHorizontalView.Bounds.Bottom);
                 c.Show(this.PointToScreen(ps));
-                mainfrm.toolStripMenuItem4.Enabled = true;
+                mainfrm.toolStripRemoveThis.Enabled = true;
             }
             else
             {
-                mainfrm.toolStripMenuItem4.Visible = false; 
+                mainfrm.toolStripRemoveThis.Visible = false; 
                 mainfrm.uppersLowersToolStripMenuItem.Visible= false;
 
                 if (other != null)
@@ -764,7 +764,7 @@ namespace Lorneza
                 }
                 catch
                 {
-                    this.mainfrm.contextMenuStrip1.Tag = null;
+                    this.mainfrm.contextMenuLink.Tag = null;
                 }
         }
         /// <summary>
@@ -785,7 +785,7 @@ namespace Lorneza
                         //this has children
                         if (this.childSplitContainer.Panel1.HasChildren && this.childSplitContainer.Panel2.HasChildren)
                         {
-                            mainfrm.toolStripMenuItem5.Visible = false;
+                            mainfrm.toolStripOpenOtherSide.Visible = false;
                             mainfrm.toolStripOpenOther.Visible = true;
                             mainfrm.toolStripOtherTop.Visible = true;
                             mainfrm.toolStripOtherBottom.Visible = true;
@@ -793,7 +793,7 @@ namespace Lorneza
                         else
                         {
                             mainfrm.toolStripOpenOther.Visible = false;
-                            mainfrm.toolStripMenuItem5.Visible = false;
+                            mainfrm.toolStripOpenOtherSide.Visible = false;
                             mainfrm.toolStripOtherTop.Visible = true;
                             mainfrm.toolStripOtherBottom.Visible = true;
 
@@ -803,14 +803,14 @@ namespace Lorneza
                     {
                         if (this.childSplitContainer.Panel1.HasChildren && this.childSplitContainer.Panel2.HasChildren)
                         {
-                            mainfrm.toolStripMenuItem5.Visible = true;
+                            mainfrm.toolStripOpenOtherSide.Visible = true;
                             mainfrm.toolStripOpenOther.Visible = true;
                             mainfrm.toolStripOtherTop.Visible = false;
                             mainfrm.toolStripOtherBottom.Visible = false;
                         }
                         else
                         {
-                            mainfrm.toolStripMenuItem5.Visible = true;
+                            mainfrm.toolStripOpenOtherSide.Visible = true;
                             mainfrm.toolStripOpenOther.Visible = false;
                             mainfrm.toolStripOtherTop.Visible = false;
                             mainfrm.toolStripOtherBottom.Visible = false;
@@ -901,19 +901,19 @@ namespace Lorneza
                     }
                     this.ShowSuitableMenu();
 
-                    this.mainfrm.contextMenuStrip1.Tag = new object[] { href, this };
+                    this.mainfrm.contextMenuLink.Tag = new object[] { href, this };
                 }
                 else
                 {
 
                     this.mainfrm.HideAllOpenMenus(false);
 
-                    this.mainfrm.contextMenuStrip1.Tag = null;
+                    this.mainfrm.contextMenuLink.Tag = null;
                 }
             }
             catch
             {
-                this.mainfrm.contextMenuStrip1.Tag = null;
+                this.mainfrm.contextMenuLink.Tag = null;
             }
         }
         /// <summary>

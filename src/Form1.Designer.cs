@@ -33,13 +33,13 @@ namespace Lorneza
             this.splitContainer1 = new System.Windows.Forms.SplitContainer();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.contextMenuSides = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripRemoveThisSide = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripRemoveOtherSide = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSwitchLeftRight = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuTB = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripRemoveThis = new System.Windows.Forms.ToolStripMenuItem();
             this.top_bottom = new System.Windows.Forms.ToolStripMenuItem();
             this.topLeft_bottomRight = new System.Windows.Forms.ToolStripMenuItem();
             this.bottomLeft_topRight = new System.Windows.Forms.ToolStripMenuItem();
@@ -49,11 +49,11 @@ namespace Lorneza
             this.switchLeftTopRightTopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.switchLeftBottomRightBottomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.uppersLowersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuLink = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripOpenOther = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripOtherTop = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripOtherBottom = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripOpenOtherSide = new System.Windows.Forms.ToolStripMenuItem();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.contextMenuOptions = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.toolStripNoNewTab = new System.Windows.Forms.ToolStripMenuItem();
@@ -62,7 +62,7 @@ namespace Lorneza
             this.splitContainer1.SuspendLayout();
             this.contextMenuSides.SuspendLayout();
             this.contextMenuTB.SuspendLayout();
-            this.contextMenuStrip1.SuspendLayout();
+            this.contextMenuLink.SuspendLayout();
             this.contextMenuOptions.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -98,55 +98,55 @@ namespace Lorneza
             this.contextMenuSides.BackgroundImage = global::Lorneza.Properties.Resources.newbg;
             this.contextMenuSides.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.contextMenuSides.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.toolStripRemoveThisSide,
             this.toolStripSeparator1,
-            this.toolStripMenuItem2,
+            this.toolStripRemoveOtherSide,
             this.toolStripSeparator2,
-            this.toolStripMenuItem3});
+            this.toolStripSwitchLeftRight});
             this.contextMenuSides.Name = "contextMenuSides";
             this.contextMenuSides.Size = new System.Drawing.Size(176, 82);
             this.contextMenuSides.MouseLeave += new System.EventHandler(this.contextMenuSides_MouseLeave);
             // 
-            // toolStripMenuItem1
+            // toolStripRemoveThisSide
             // 
-            this.toolStripMenuItem1.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toolStripMenuItem1.ForeColor = System.Drawing.Color.Black;
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(175, 22);
-            this.toolStripMenuItem1.Text = "Remove This Side";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.toolStripRemoveThisSide.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripRemoveThisSide.ForeColor = System.Drawing.Color.Black;
+            this.toolStripRemoveThisSide.Name = "toolStripRemoveThisSide";
+            this.toolStripRemoveThisSide.Size = new System.Drawing.Size(175, 22);
+            this.toolStripRemoveThisSide.Text = "Remove This Side";
+            this.toolStripRemoveThisSide.Click += new System.EventHandler(this.toolStripRemoveThisSide_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(172, 6);
             // 
-            // toolStripMenuItem2
+            // toolStripRemoveOtherSide
             // 
-            this.toolStripMenuItem2.ForeColor = System.Drawing.Color.Black;
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(175, 22);
-            this.toolStripMenuItem2.Text = "Remove Other Side";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.toolStripRemoveOtherSide.ForeColor = System.Drawing.Color.Black;
+            this.toolStripRemoveOtherSide.Name = "toolStripRemoveOtherSide";
+            this.toolStripRemoveOtherSide.Size = new System.Drawing.Size(175, 22);
+            this.toolStripRemoveOtherSide.Text = "Remove Other Side";
+            this.toolStripRemoveOtherSide.Click += new System.EventHandler(this.toolStripRemoveOtherSide_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(172, 6);
             // 
-            // toolStripMenuItem3
+            // toolStripSwitchLeftRight
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(175, 22);
-            this.toolStripMenuItem3.Text = "Switch Left - Right";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.toolStripSwitchLeftRight.Name = "toolStripSwitchLeftRight";
+            this.toolStripSwitchLeftRight.Size = new System.Drawing.Size(175, 22);
+            this.toolStripSwitchLeftRight.Text = "Switch Left - Right";
+            this.toolStripSwitchLeftRight.Click += new System.EventHandler(this.toolStripSwitchLeftRight_Click);
             // 
             // contextMenuTB
             // 
             this.contextMenuTB.BackgroundImage = global::Lorneza.Properties.Resources.newbg;
             this.contextMenuTB.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.contextMenuTB.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem4,
+            this.toolStripRemoveThis,
             this.top_bottom,
             this.topLeft_bottomRight,
             this.bottomLeft_topRight,
@@ -160,13 +160,13 @@ namespace Lorneza
             this.contextMenuTB.Size = new System.Drawing.Size(220, 224);
             this.contextMenuTB.MouseLeave += new System.EventHandler(this.contextMenuTB_MouseLeave);
             // 
-            // toolStripMenuItem4
+            // toolStripRemoveThis
             // 
-            this.toolStripMenuItem4.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(219, 22);
-            this.toolStripMenuItem4.Text = "Remove This";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.toolStripRemoveThis.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStripRemoveThis.Name = "toolStripRemoveThis";
+            this.toolStripRemoveThis.Size = new System.Drawing.Size(219, 22);
+            this.toolStripRemoveThis.Text = "Remove This";
+            this.toolStripRemoveThis.Click += new System.EventHandler(this.toolStripRemoveThis_Click);
             // 
             // top_bottom
             // 
@@ -244,17 +244,17 @@ namespace Lorneza
             this.uppersLowersToolStripMenuItem.Visible = false;
             this.uppersLowersToolStripMenuItem.Click += new System.EventHandler(this.uppersLowersToolStripMenuItem_Click);
             // 
-            // contextMenuStrip1
+            // contextMenuLink
             // 
-            this.contextMenuStrip1.BackgroundImage = global::Lorneza.Properties.Resources.newbg;
-            this.contextMenuStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextMenuLink.BackgroundImage = global::Lorneza.Properties.Resources.newbg;
+            this.contextMenuLink.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.contextMenuLink.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripOpenOther,
             this.toolStripOtherTop,
             this.toolStripOtherBottom,
-            this.toolStripMenuItem5});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            this.contextMenuStrip1.Size = new System.Drawing.Size(205, 92);
+            this.toolStripOpenOtherSide});
+            this.contextMenuLink.Name = "contextMenuLink";
+            this.contextMenuLink.Size = new System.Drawing.Size(205, 92);
             // 
             // toolStripOpenOther
             // 
@@ -281,13 +281,13 @@ namespace Lorneza
             this.toolStripOtherBottom.Visible = false;
             this.toolStripOtherBottom.Click += new System.EventHandler(this.toolStripOtherBottom_Click);
             // 
-            // toolStripMenuItem5
+            // toolStripOpenOtherSide
             // 
-            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
-            this.toolStripMenuItem5.Size = new System.Drawing.Size(204, 22);
-            this.toolStripMenuItem5.Text = "Open Other Side";
-            this.toolStripMenuItem5.Visible = false;
-            this.toolStripMenuItem5.Click += new System.EventHandler(this.toolStripMenuItem5_Click);
+            this.toolStripOpenOtherSide.Name = "toolStripOpenOtherSide";
+            this.toolStripOpenOtherSide.Size = new System.Drawing.Size(204, 22);
+            this.toolStripOpenOtherSide.Text = "Open Other Side";
+            this.toolStripOpenOtherSide.Visible = false;
+            this.toolStripOpenOtherSide.Click += new System.EventHandler(this.toolStripOpenOtherSide_Click);
             // 
             // imageList1
             // 
@@ -337,7 +337,7 @@ namespace Lorneza
             this.toolStripChangeText.Name = "toolStripChangeText";
             this.toolStripChangeText.Size = new System.Drawing.Size(188, 22);
             this.toolStripChangeText.Text = "Change Text";
-            this.toolStripChangeText.MouseHover += new System.EventHandler(this.makeTextToolStripMenuItem_MouseHover);
+            this.toolStripChangeText.MouseHover += new System.EventHandler(this.toolStripChangeText_MouseHover);
             // 
             // Form1
             // 
@@ -359,7 +359,7 @@ namespace Lorneza
             this.splitContainer1.ResumeLayout(false);
             this.contextMenuSides.ResumeLayout(false);
             this.contextMenuTB.ResumeLayout(false);
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.contextMenuLink.ResumeLayout(false);
             this.contextMenuOptions.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -368,12 +368,12 @@ namespace Lorneza
         #endregion
 
         public System.Windows.Forms.SplitContainer splitContainer1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripRemoveThisSide;
+        private System.Windows.Forms.ToolStripMenuItem toolStripRemoveOtherSide;
         public System.Windows.Forms.ContextMenuStrip contextMenuSides;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripSwitchLeftRight;
         public System.Windows.Forms.ContextMenuStrip contextMenuTB;
         public System.Windows.Forms.ToolStripMenuItem topLeft_bottomRight;
         public System.Windows.Forms.ToolStripMenuItem bottomLeft_topRight;
@@ -381,16 +381,16 @@ namespace Lorneza
         public System.Windows.Forms.ToolStripMenuItem switchLeftTopRightTopToolStripMenuItem;
         public System.Windows.Forms.ToolStripMenuItem switchLeftBottomRightBottomToolStripMenuItem;
         private System.Windows.Forms.Timer timer1;
-        public System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        public System.Windows.Forms.ContextMenuStrip contextMenuLink;
         public System.Windows.Forms.ImageList imageList1;
-        public System.Windows.Forms.ToolStripMenuItem toolStripMenuItem5;
+        public System.Windows.Forms.ToolStripMenuItem toolStripOpenOtherSide;
         public System.Windows.Forms.ToolStripMenuItem toolStripOpenOther;
         public System.Windows.Forms.ToolStripMenuItem toolStripOtherBottom;
         public System.Windows.Forms.ToolStripMenuItem toolStripOtherTop;
         public System.Windows.Forms.ToolStripMenuItem toolStripThis_OtherTop;
         public System.Windows.Forms.ToolStripMenuItem toolStripThisOtherBottom;
         public System.Windows.Forms.ToolStripMenuItem top_bottom;
-        public System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        public System.Windows.Forms.ToolStripMenuItem toolStripRemoveThis;
         public System.Windows.Forms.ContextMenuStrip contextMenuOptions;
         public System.Windows.Forms.ToolStripMenuItem toolStripFonts;
         public System.Windows.Forms.ToolStripMenuItem toolStripNoNewTab;

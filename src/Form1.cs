@@ -27,7 +27,7 @@ namespace Lorneza
             // Mono shrinks an AutoSize GrowAndShrink form to a few pixels, so its panes never paint.
             this.AutoSize = false;
             // Mono paints a menu with a background image black unless its back colour is set.
-            foreach (ContextMenuStrip menu in new ContextMenuStrip[] { contextMenuSides, contextMenuTB, contextMenuStrip1, contextMenuOptions })
+            foreach (ContextMenuStrip menu in new ContextMenuStrip[] { contextMenuSides, contextMenuTB, contextMenuLink, contextMenuOptions })
                 menu.BackColor = Color.White;
         }
 
@@ -88,7 +88,7 @@ namespace Lorneza
             }
         }
 
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void toolStripSwitchLeftRight_Click(object sender, EventArgs e)
         {
             SwitchLeftRightDel doit = new SwitchLeftRightDel(SwitchMembers);
             this.BeginInvoke(doit, new object[] { splitContainer1, SwitchMenuType.Side });
@@ -460,7 +460,7 @@ namespace Lorneza
             SwitchDiagonally(bp, SwitchMenuType.LeftBottom_RightBottom);
         }
 
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void toolStripRemoveThis_Click(object sender, EventArgs e)
         {
             BrowserPane bp = (BrowserPane)contextMenuTB.Tag;
             BrowserPaneDel doit = new BrowserPaneDel(RemovePaneCell);
@@ -552,7 +552,7 @@ namespace Lorneza
             {
             }
         }
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void toolStripRemoveThisSide_Click(object sender, EventArgs e)
         {
             BrowserPane bp = (BrowserPane)contextMenuSides.Tag;
             BrowserPaneDel doit = new BrowserPaneDel(RemoveSide);
@@ -634,7 +634,7 @@ namespace Lorneza
         /// Removes the other side by passing one of its panes to RemoveSide. If that side has no
         /// pane, nothing happens.
         /// </summary>
-        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        private void toolStripRemoveOtherSide_Click(object sender, EventArgs e)
         {
             BrowserPane bp = (BrowserPane)contextMenuSides.Tag;
             SplitterPanel sps = (SplitterPanel)bp.childSplitContainer.Parent;
@@ -783,12 +783,12 @@ namespace Lorneza
             Control ctrl = (Control)(object)what;
         }
 
-        private void toolStripMenuItem5_Click(object sender, EventArgs e)
+        private void toolStripOpenOtherSide_Click(object sender, EventArgs e)
         {
-            if (contextMenuStrip1.Tag != null)
+            if (contextMenuLink.Tag != null)
             {
                 // The Tag holds the URL in slot 0 and the pane that raised the menu in slot 1.
-                object[] args = (object[])contextMenuStrip1.Tag;
+                object[] args = (object[])contextMenuLink.Tag;
                 BrowserPane wf = (BrowserPane)args[1];
                 SplitContainer othersc = BrowserPane.getOtherChildSpliter((System.Windows.Forms.SplitterPanel)wf.childSplitContainer.Parent, this.splitContainer1);
                 if (othersc != null)
@@ -799,7 +799,7 @@ namespace Lorneza
         }
         public void HideAllOpenMenus(bool flag)
         {
-            toolStripMenuItem5.Visible = flag;
+            toolStripOpenOtherSide.Visible = flag;
             toolStripOtherBottom.Visible = flag;
             toolStripOtherTop.Visible = flag;
             toolStripOpenOther.Visible = flag;
@@ -831,9 +831,9 @@ namespace Lorneza
         }
         private void toolStripOpenOther_Click(object sender, EventArgs e)
         {
-            if (contextMenuStrip1.Tag != null)
+            if (contextMenuLink.Tag != null)
             {
-                object[] args = (object[])contextMenuStrip1.Tag;
+                object[] args = (object[])contextMenuLink.Tag;
                 BrowserPane bp = (BrowserPane)args[1];
                 SplitterPanel parent = (SplitterPanel)bp.Parent;
                 SplitContainer scchild = bp.childSplitContainer;
@@ -906,9 +906,9 @@ namespace Lorneza
         }
         public void OpenOtherTopBottom(OpenPart op)
         {
-            if (contextMenuStrip1.Tag != null)
+            if (contextMenuLink.Tag != null)
             {
-                object[] args = (object[])contextMenuStrip1.Tag;
+                object[] args = (object[])contextMenuLink.Tag;
                 BrowserPane bp = (BrowserPane)args[1];
                 SplitContainer tb = bp.childSplitContainer;
                 SplitterPanel parent = (SplitterPanel)tb.Parent;
@@ -1072,7 +1072,7 @@ namespace Lorneza
         /// ValueChanged handler is attached only when the window is created, so it is never added
         /// twice. Any exception is swallowed.
         /// </summary>
-        private void makeTextToolStripMenuItem_MouseHover(object sender, EventArgs e)
+        private void toolStripChangeText_MouseHover(object sender, EventArgs e)
         {
             try
             {

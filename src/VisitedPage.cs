@@ -188,7 +188,7 @@ namespace Lorneza
                 wb.IsWebBrowserContextMenuEnabled = false;
 
                 Form1 m = (Form1)this.TopLevelControl;
-                wb.ContextMenuStrip = m.contextMenuStrip1;
+                wb.ContextMenuStrip = m.contextMenuLink;
 
                 wb.Dock = DockStyle.Fill;
                 // Loads an empty document with no host, so the navigation checks let it through.

@@ -64,9 +64,9 @@ namespace Lorneza.Tests
             {
                 BrowserPane a = LayoutTests.Pane(form, "a"), b = LayoutTests.Pane(form, "b");
                 BrowserPane c = LayoutTests.Pane(form, "c"), d = LayoutTests.Pane(form, "d");
-                form.contextMenuStrip1.Tag = new object[] { "http://link.test/", a };
+                form.contextMenuLink.Tag = new object[] { "http://link.test/", a };
                 a.ShowSuitableMenu();
-                Assert.False(form.toolStripMenuItem5.Available);
+                Assert.False(form.toolStripOpenOtherSide.Available);
                 form.toolStripOpenOther.PerformClick();
                 form.toolStripOtherTop.PerformClick();
                 form.toolStripOtherBottom.PerformClick();
@@ -79,10 +79,10 @@ namespace Lorneza.Tests
             {
                 LayoutTests.Split(form, "a", true, "b");
                 BrowserPane a = LayoutTests.Pane(form, "a"), b = LayoutTests.Pane(form, "b");
-                form.contextMenuStrip1.Tag = new object[] { "http://link.test/", a };
+                form.contextMenuLink.Tag = new object[] { "http://link.test/", a };
                 a.ShowSuitableMenu();
                 Assert.False(form.toolStripOtherTop.Available);
-                form.toolStripMenuItem5.PerformClick();
+                form.toolStripOpenOtherSide.PerformClick();
                 Application.DoEvents();
                 Assert.NotNull(b.GetTabByName("link.test"));
             }

@@ -101,15 +101,15 @@ namespace Lorneza.Tests
             using (Form1 form = FourPanes())
             {
                 form.contextMenuSides.Tag = Pane(form, "a");
-                Click(form, "toolStripMenuItem3");
+                Click(form, "toolStripSwitchLeftRight");
                 Assert.Equal("bRR/cRR|aRR/dRR", Layout(form));
-                Click(form, "toolStripMenuItem2");
+                Click(form, "toolStripRemoveOtherSide");
                 Assert.Equal("-|aVR/dVR", Layout(form));
             }
             using (Form1 form = FourPanes())
             {
                 form.contextMenuSides.Tag = Pane(form, "a");
-                Click(form, "toolStripMenuItem1");
+                Click(form, "toolStripRemoveThisSide");
                 Assert.Equal("-|bVR/cVR", Layout(form));
             }
         }
@@ -158,7 +158,7 @@ namespace Lorneza.Tests
                 Assert.Equal("aRR/dRR|bRR/cRR", Layout(form));
                 Click(form, "top_bottom");
                 Assert.Equal("dRR/aRR|bRR/cRR", Layout(form));
-                Click(form, "toolStripMenuItem4");
+                Click(form, "toolStripRemoveThis");
                 Assert.Equal("dRV/-|bRR/cRR", Layout(form));
 
                 Assert.Equal("This - Other Top;This - Other Bottom;", Hover(form, "d"));
@@ -178,7 +178,7 @@ namespace Lorneza.Tests
                 Assert.Equal("Remove This;Top - Bottom;", Hover(form, "a"));
                 Click(form, "top_bottom");
                 Assert.Equal("H bVR/-|aVR/-", Layout(form));
-                Click(form, "toolStripMenuItem4");
+                Click(form, "toolStripRemoveThis");
                 Assert.Equal("bVV/-|-", Layout(form));
             }
         }

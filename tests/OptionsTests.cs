@@ -55,7 +55,7 @@ namespace Lorneza.Tests
             {
                 try
                 {
-                    typeof(Form1).GetMethod("makeTextToolStripMenuItem_MouseHover", BindingFlags.NonPublic | BindingFlags.Instance)
+                    typeof(Form1).GetMethod("toolStripChangeText_MouseHover", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(form, new object[] { null, EventArgs.Empty });
                     form.zoom.trackBar1.Value = 150;
                     Assert.Equal(150, Form3.value);
