@@ -139,11 +139,11 @@ namespace Lorneza
             this.toolStripNavigate.Items.Clear();
             try
             {
-                IntPtr tabctlhwnd = this.toolStripAddressBar.Handle;
-                IntPtr h = this.toolStripNavigate.Handle;
+                IntPtr addressBarHandle = this.toolStripAddressBar.Handle;
+                IntPtr navigateHandle = this.toolStripNavigate.Handle;
              
-                Helper.CloseWindow(tabctlhwnd);
-                Helper.CloseWindow(h);
+                Helper.CloseWindow(addressBarHandle);
+                Helper.CloseWindow(navigateHandle);
             }
             catch { }
             this.toolStripAddressCombox.Dispose(); this.toolStripAddressCombox = null;
@@ -348,8 +348,8 @@ namespace Lorneza
                     case Orientation.Vertical:
                         
                         SplitContainer innerSplitter = this.mainfrm.AddSplitterContainer(mainSplitContainer, Orientation.Horizontal);
-                        BrowserPane brpl = mainfrm.AddBrowserPane(innerSplitter);
-                        brpl.toolStripMakeView.Text = "Remove";
+                        BrowserPane newPane = mainfrm.AddBrowserPane(innerSplitter);
+                        newPane.toolStripMakeView.Text = "Remove";
                         this.mainfrm.SetMakeViewText(this.childSplitContainer, "Remove", ViewType.MakeView);
                         Helper.ExpandPanels(mainSplitContainer);
                         mainSplitContainer.SplitterDistance = this.mainfrm.Width / 2;
@@ -408,14 +408,14 @@ namespace Lorneza
         /// </summary>
         public void splitHorizontally()
         {
-            SplitContainer een = mainfrm.splitContainer1;
-            een.Orientation = Orientation.Horizontal;
-            SplitContainer two = mainfrm.AddSplitterContainer(een, Orientation.Vertical);
-            BrowserPane three = mainfrm.AddBrowserPane(two);
-            Helper.ExpandPanels(two);
-            Helper.ExpandPanels(een);
-            een.SplitterDistance = mainfrm.Height / 2;
-            this.ChangeText("Remove", this.toolStripHorizontalView, "Remove", three.toolStripHorizontalView);
+            SplitContainer mainSplitContainer = mainfrm.splitContainer1;
+            mainSplitContainer.Orientation = Orientation.Horizontal;
+            SplitContainer innerSplitter = mainfrm.AddSplitterContainer(mainSplitContainer, Orientation.Vertical);
+            BrowserPane newPane = mainfrm.AddBrowserPane(innerSplitter);
+            Helper.ExpandPanels(innerSplitter);
+            Helper.ExpandPanels(mainSplitContainer);
+            mainSplitContainer.SplitterDistance = mainfrm.Height / 2;
+            this.ChangeText("Remove", this.toolStripHorizontalView, "Remove", newPane.toolStripHorizontalView);
            
         }
 
@@ -929,8 +929,8 @@ namespace Lorneza
                 if (this.tabControl1.TabCount > 0)
                 {
                     HtmlElement one = null;
-                    HtmlDocument oldDoc = (HtmlDocument)sender;
-                    one = oldDoc.GetElementFromPoint(e.ClientMousePosition);
+                    HtmlDocument doc = (HtmlDocument)sender;
+                    one = doc.GetElementFromPoint(e.ClientMousePosition);
                     if (one != null)
                     {
                         // TagName is read without a null check, so this assumes the hit element
@@ -964,7 +964,7 @@ namespace Lorneza
             {
                 // The button is disabled while the walk runs. With no document nothing changes.
                 VisitedPage vp = (VisitedPage)this.tabControl1.SelectedTab;
-                List<HtmlElement> blacklist = new List<HtmlElement>();
+                List<HtmlElement> keptElements = new List<HtmlElement>();
 
                 if (vp.wb.Document != null)
                 {
@@ -984,7 +984,7 @@ namespace Lorneza
                             || tag.Equals("iframe")
                         )
                         {
-                            blacklist.Add(oneElem);
+                            keptElements.Add(oneElem);
                         }
                         else
                         {
@@ -993,15 +993,15 @@ namespace Lorneza
                             element.style.visibility = "hidden";
                         }
                     }
-                    foreach (HtmlElement ahm in blacklist)
+                    foreach (HtmlElement keptElement in keptElements)
                     {
-                        element = (IHTMLElement)ahm.DomElement;
+                        element = (IHTMLElement)keptElement.DomElement;
 
                         element.style.visibility = "visible";
                     }
-                    if (blacklist.Count > 0)
+                    if (keptElements.Count > 0)
                     {
-                        blacklist.Clear();
+                        keptElements.Clear();
                     }
 
                     this.toolStripVideoOnly.Enabled = true;
@@ -1106,11 +1106,11 @@ namespace Lorneza
         {
             if (doc != null)
             {
-                IHTMLDocument2 oldDoc = (IHTMLDocument2)doc.DomDocument;
+                IHTMLDocument2 domDocument = (IHTMLDocument2)doc.DomDocument;
 
 
                 IHTMLElement one;
-                foreach (IHTMLElement one2 in oldDoc.all)
+                foreach (IHTMLElement one2 in domDocument.all)
                 {
                     one = one2;
                     try

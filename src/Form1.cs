@@ -155,26 +155,26 @@ namespace Lorneza
                             // pane shows "Views" and a moved-in pane shows "Remove".
                             SplitterPanel spTopSC = (SplitterPanel)bp.childSplitContainer.Parent;
                             SplitContainer otherSetSC = BrowserPane.getOtherChildSpliter(spTopSC, splitContainer1);
-                            SplitterPanel otherTopSide = (SplitterPanel)bp.Parent;
+                            SplitterPanel thisPanel = (SplitterPanel)bp.Parent;
                             if (otherSetSC != null)
                             {
-                                SplitterPanel spotherbottom = GetHasChildSplitterPanel(otherSetSC);
-                                Control controlleftTop = GetControlToSwitch(otherTopSide);
-                                Control controlleftbottom = GetControlToSwitch(spotherbottom);
-                                if (controlleftTop != null)
+                                SplitterPanel otherPanel = GetHasChildSplitterPanel(otherSetSC);
+                                Control thisControl = GetControlToSwitch(thisPanel);
+                                Control otherControl = GetControlToSwitch(otherPanel);
+                                if (thisControl != null)
                                 {
-                                    spotherbottom.Controls.Add(controlleftTop);
-                                    ((BrowserPane)controlleftTop).toolStripHorizontalView.Text = "Views";
+                                    otherPanel.Controls.Add(thisControl);
+                                    ((BrowserPane)thisControl).toolStripHorizontalView.Text = "Views";
                                 }
-                                if (controlleftbottom != null)
+                                if (otherControl != null)
                                 {
-                                    otherTopSide.Controls.Add(controlleftbottom);
-                                    ((BrowserPane)controlleftbottom).toolStripHorizontalView.Text = "Remove";
+                                    thisPanel.Controls.Add(otherControl);
+                                    ((BrowserPane)otherControl).toolStripHorizontalView.Text = "Remove";
                                 }
                                 // The swapped panes also exchange container references and Tags,
                                 // so both keep pointing at where they now sit.
-                                SwitchSplitContainer((BrowserPane)controlleftTop, (BrowserPane)controlleftbottom);
-                                SwitchTag(controlleftTop, controlleftbottom);
+                                SwitchSplitContainer((BrowserPane)thisControl, (BrowserPane)otherControl);
+                                SwitchTag(thisControl, otherControl);
                             }
                             break;
                         }
@@ -206,18 +206,18 @@ namespace Lorneza
             // The swap only runs when this side holds a single pane and the other side holds both
             // a top and a bottom pane. In any other layout nothing happens. otherSetSC is used
             // without a null check, so the other side has to exist.
-            bool thisSetTopSC = (!bp.childSplitContainer.Panel1.HasChildren || !bp.childSplitContainer.Panel2.HasChildren)
+            bool canSwap = (!bp.childSplitContainer.Panel1.HasChildren || !bp.childSplitContainer.Panel2.HasChildren)
                               && (otherSetSC.Panel1.HasChildren && otherSetSC.Panel2.HasChildren);
 
-            if (thisSetTopSC)
+            if (canSwap)
             {
-                BrowserPane otherTop = null;
-                if (smt == SwitchMenuType.ThisOtherTop) otherTop = (BrowserPane)otherSetSC.Panel1.Controls[0];
-                if (smt == SwitchMenuType.ThisOtherBottom) otherTop = (BrowserPane)otherSetSC.Panel2.Controls[0];
+                BrowserPane incomingPane = null;
+                if (smt == SwitchMenuType.ThisOtherTop) incomingPane = (BrowserPane)otherSetSC.Panel1.Controls[0];
+                if (smt == SwitchMenuType.ThisOtherBottom) incomingPane = (BrowserPane)otherSetSC.Panel2.Controls[0];
 
-                BrowserPane otherbottom = null;
-                if (smt == SwitchMenuType.ThisOtherTop) otherbottom = (BrowserPane)otherSetSC.Panel2.Controls[0];
-                if (smt == SwitchMenuType.ThisOtherBottom) otherbottom = (BrowserPane)otherSetSC.Panel1.Controls[0];
+                BrowserPane stayingPane = null;
+                if (smt == SwitchMenuType.ThisOtherTop) stayingPane = (BrowserPane)otherSetSC.Panel2.Controls[0];
+                if (smt == SwitchMenuType.ThisOtherBottom) stayingPane = (BrowserPane)otherSetSC.Panel1.Controls[0];
 
                 SplitContainer store = bp.childSplitContainer;
 
@@ -229,10 +229,10 @@ namespace Lorneza
                 // name the SplitContainer it actually sits in, because removing and switching
                 // start from that field.
                 bp.childSplitContainer = otherSetSC;
-                otherbottom.childSplitContainer = otherSetSC;
+                stayingPane.childSplitContainer = otherSetSC;
 
 
-                otherTop.childSplitContainer = store;
+                incomingPane.childSplitContainer = store;
 
                 // Both panels of this side are emptied before any pane is added again. That way
                 // the incoming pane always lands in Panel1 as the single top pane.
@@ -245,11 +245,11 @@ namespace Lorneza
                 if (smt == SwitchMenuType.ThisOtherBottom) otherSetSC.Panel2.Controls.Clear();
 
 
-                store.Panel1.Controls.Add(otherTop);
+                store.Panel1.Controls.Add(incomingPane);
                 // A pane's Tag holds the sibling panel in its own container, the one its partner
                 // pane would occupy. Removing and opening links use it to find the partner.
-                otherTop.Tag = store.Panel2;
-                otherTop.toolStripHorizontalView.Text = "Views";
+                incomingPane.Tag = store.Panel2;
+                incomingPane.toolStripHorizontalView.Text = "Views";
                 if (smt == SwitchMenuType.ThisOtherTop)
                 {
                     otherSetSC.Panel1.Controls.Add(bp);
@@ -473,8 +473,8 @@ namespace Lorneza
         /// </summary>
         private void RemovePaneCell(BrowserPane bp)
         {
-            SplitContainer scCheckCentral = bp.childSplitContainer;
-            SplitterPanel sc_parent = (SplitterPanel)scCheckCentral.Parent;
+            SplitContainer sideContainer = bp.childSplitContainer;
+            SplitterPanel sc_parent = (SplitterPanel)sideContainer.Parent;
             if (
                     splitContainer1.Panel1.HasChildren
                 &&
@@ -482,8 +482,8 @@ namespace Lorneza
                 && (splitContainer1.Orientation == Orientation.Horizontal)
                )
             {
-                SafeRemoveCell(scCheckCentral.Panel1);
-                SafeRemoveCell(scCheckCentral.Panel2);
+                SafeRemoveCell(sideContainer.Panel1);
+                SafeRemoveCell(sideContainer.Panel2);
                 sc_parent.Controls.Clear();
 
                 Helper.ExpandPanels(splitContainer1);
@@ -504,8 +504,8 @@ namespace Lorneza
                 catch
                 {
                 }
-                scCheckCentral.Dispose();
-                scCheckCentral = null;
+                sideContainer.Dispose();
+                sideContainer = null;
             }
             else
             {
@@ -523,7 +523,7 @@ namespace Lorneza
                 {
                 }
 
-                Helper.ExpandPanels(scCheckCentral);
+                Helper.ExpandPanels(sideContainer);
             }
         }
         private void SafeRemoveCell(SplitterPanel sp)
@@ -566,16 +566,16 @@ namespace Lorneza
         /// </summary>
         private void RemoveSide(BrowserPane target)
         {
-            SplitContainer scCheckCentral = target.childSplitContainer;
-            SplitterPanel sc_parent = (SplitterPanel)scCheckCentral.Parent;
+            SplitContainer sideContainer = target.childSplitContainer;
+            SplitterPanel sc_parent = (SplitterPanel)sideContainer.Parent;
             splitContainer1.SuspendLayout();
             sc_parent.SuspendLayout();
             // The other side is found before this side's panel is cleared, since the lookup relies
             // on the current layout.
             SplitContainer othersc = BrowserPane.getOtherChildSpliter(sc_parent, splitContainer1);
 
-            SafeRemoveCell(scCheckCentral.Panel1);
-            SafeRemoveCell(scCheckCentral.Panel2);
+            SafeRemoveCell(sideContainer.Panel1);
+            SafeRemoveCell(sideContainer.Panel2);
             sc_parent.Controls.Clear();
             sc_parent.ResumeLayout();
 
@@ -588,8 +588,8 @@ namespace Lorneza
             topLeft_bottomRight.Visible = false;
 
 
-            scCheckCentral.Dispose();
-            scCheckCentral = null;
+            sideContainer.Dispose();
+            sideContainer = null;
             splitContainer1.ResumeLayout();
             GC.Collect();
         }
@@ -639,21 +639,21 @@ namespace Lorneza
             BrowserPane bp = (BrowserPane)contextMenuSides.Tag;
             SplitterPanel sps = (SplitterPanel)bp.childSplitContainer.Parent;
             SplitContainer othersp = BrowserPane.getOtherChildSpliter(sps, splitContainer1);
-            BrowserPane todoside = null;
+            BrowserPane otherSidePane = null;
             if (othersp != null)
             {
                 if (othersp.Panel1.HasChildren)
                 {
-                    todoside = (BrowserPane)othersp.Panel1.Controls[0];
+                    otherSidePane = (BrowserPane)othersp.Panel1.Controls[0];
                 }
                 else
                     if (othersp.Panel2.HasChildren)
                     {
-                        todoside = (BrowserPane)othersp.Panel2.Controls[0];
+                        otherSidePane = (BrowserPane)othersp.Panel2.Controls[0];
                     }
                 BrowserPaneDel doit = new BrowserPaneDel(RemoveSide);
-                if (todoside != null)
-                    this.BeginInvoke(doit, new object[] { todoside });
+                if (otherSidePane != null)
+                    this.BeginInvoke(doit, new object[] { otherSidePane });
             }
         }
 
@@ -789,8 +789,8 @@ namespace Lorneza
             {
                 // The Tag holds the URL in slot 0 and the pane that raised the menu in slot 1.
                 object[] args = (object[])contextMenuLink.Tag;
-                BrowserPane wf = (BrowserPane)args[1];
-                SplitContainer othersc = BrowserPane.getOtherChildSpliter((System.Windows.Forms.SplitterPanel)wf.childSplitContainer.Parent, this.splitContainer1);
+                BrowserPane pane = (BrowserPane)args[1];
+                SplitContainer othersc = BrowserPane.getOtherChildSpliter((System.Windows.Forms.SplitterPanel)pane.childSplitContainer.Parent, this.splitContainer1);
                 if (othersc != null)
                 {
                     VisitBySplitContainer(args, othersc);
@@ -812,19 +812,19 @@ namespace Lorneza
         {
             if (othersc != null)
             {
-                BrowserPane vp = null;
+                BrowserPane pane = null;
                 if (othersc.Panel1.HasChildren && !othersc.Panel2.HasChildren)
                 {
-                    vp = (BrowserPane)othersc.Panel1.Controls[0];
+                    pane = (BrowserPane)othersc.Panel1.Controls[0];
                 }
                 else
                     if (!othersc.Panel1.HasChildren && othersc.Panel2.HasChildren)
                     {
-                        vp = (BrowserPane)othersc.Panel2.Controls[0];
+                        pane = (BrowserPane)othersc.Panel2.Controls[0];
                     }
-                if (vp != null)
+                if (pane != null)
                 {
-                    vp.GoPage(args[0].ToString(), false, false);
+                    pane.GoPage(args[0].ToString(), false, false);
 
                 }
             }
@@ -969,15 +969,15 @@ namespace Lorneza
             {
                 if (splitContainer1.Panel1.HasChildren)
                 {
-                    SplitContainer scCheckCentral = (SplitContainer)splitContainer1.Panel1.Controls[0];
-                    SafeRemoveCell(scCheckCentral.Panel1);
-                    SafeRemoveCell(scCheckCentral.Panel2);
+                    SplitContainer leftContainer = (SplitContainer)splitContainer1.Panel1.Controls[0];
+                    SafeRemoveCell(leftContainer.Panel1);
+                    SafeRemoveCell(leftContainer.Panel2);
                 }
                 if (splitContainer1.Panel2.HasChildren)
                 {
-                    SplitContainer scCheckCentral2 = (SplitContainer)splitContainer1.Panel2.Controls[0];
-                    SafeRemoveCell(scCheckCentral2.Panel1);
-                    SafeRemoveCell(scCheckCentral2.Panel2);
+                    SplitContainer rightContainer = (SplitContainer)splitContainer1.Panel2.Controls[0];
+                    SafeRemoveCell(rightContainer.Panel1);
+                    SafeRemoveCell(rightContainer.Panel2);
                 }
             }
             catch

@@ -39,17 +39,17 @@ namespace Lorneza
         /// </summary>
         public static bool writeValueForKey(string regkey, object value)
         {
-            bool a = false;
+            bool written = false;
             try
             {
                 RegistryKey reg = Registry.CurrentUser;
                 using (RegistryKey sub = reg.CreateSubKey(regkey))
                     sub.SetValue("Lorneza.exe", value);
-                a = true;
+                written = true;
             }
             catch { }
 
-            return a;
+            return written;
         }
 
         public static Uri createUri(string address)
@@ -57,10 +57,10 @@ namespace Lorneza
             Uri u = null;
             if (!address.Equals(string.Empty))
             {
-                string[] h = new string[] { @"http://", @"https://", @"ftp://" };
+                string[] schemes = new string[] { @"http://", @"https://", @"ftp://" };
 
-                foreach (string a in h)
-                    if (address.StartsWith(a, StringComparison.InvariantCultureIgnoreCase))
+                foreach (string scheme in schemes)
+                    if (address.StartsWith(scheme, StringComparison.InvariantCultureIgnoreCase))
                     {
                         try
                         {
