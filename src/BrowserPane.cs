@@ -76,7 +76,7 @@ namespace Lorneza
                 }
                 // The tab is removed from TabPages before it is disposed, so the control never
                 // holds a disposed page.
-                this.tabControl1.TabPages.Remove((TabPage)target);
+                this.tabControl1.TabPages.Remove(target);
                 target.Dispose();
                 target = null;
                 if (flag && this.vp != null)
@@ -123,7 +123,7 @@ namespace Lorneza
             this.tabControl1.ImageList = this.mainfrm.imageList1;
             // A start time of zero ticks marks that no debounced navigation has happened yet; Go
             // checks for this.
-            this.starttime = new DateTime(0L);
+            this.starttime = DateTime.MinValue;
         }
         public void SetHomePage(string address, bool home)
         {
@@ -1109,10 +1109,8 @@ namespace Lorneza
                 IHTMLDocument2 domDocument = (IHTMLDocument2)doc.DomDocument;
 
 
-                IHTMLElement one;
-                foreach (IHTMLElement one2 in domDocument.all)
+                foreach (IHTMLElement one in domDocument.all)
                 {
-                    one = one2;
                     try
                     {
                         one.style.fontFamily = fontname;
@@ -1141,7 +1139,7 @@ namespace Lorneza
             bool flag = this.tabControl1.TabCount > 0;
          
 
-            this.mainfrm.toolStripFonts.Visible = flag; ;
+            this.mainfrm.toolStripFonts.Visible = flag;
             this.mainfrm.toolStripChangeText.Visible = flag;
 
             Rectangle rc = this.toolStripOptions.Bounds;

@@ -746,8 +746,7 @@ namespace Lorneza
 
         public object isEmmulated()
         {
-            object obj = Helper.getValueFromKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", "Lorneza.exe");
-            return obj;
+            return Helper.getValueFromKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", "Lorneza.exe");
         }
 
         private void contextMenuSides_MouseLeave(object sender, EventArgs e)
@@ -780,7 +779,7 @@ namespace Lorneza
         public void ShowObjects(System.ComponentModel.Component parent, System.ComponentModel.Component what)
         {
 
-            Control ctrl = (Control)(object)what;
+            Control ctrl = (Control)what;
         }
 
         private void toolStripOpenOtherSide_Click(object sender, EventArgs e)
