@@ -504,11 +504,11 @@ namespace Lorneza
         {
             if (this.toolStripMakeView.Text == "Remove")
             {
-                ContextMenuStrip contextMenuLink = this.mainfrm.GetSideContextMenuStrip(SwitchMenuType.Side);
-                contextMenuLink.Tag = this;
+                ContextMenuStrip sidesMenu = this.mainfrm.GetSideContextMenuStrip(SwitchMenuType.Side);
+                sidesMenu.Tag = this;
                 Point ps;
                 ps = new Point(toolStripMakeView.Bounds.Left, this.toolStripMakeView.Bounds.Bottom);
-                contextMenuLink.Show(this.PointToScreen(ps));
+                sidesMenu.Show(this.PointToScreen(ps));
             }
         }
 
